@@ -1,0 +1,10 @@
+fx_version 'cerulean'
+game 'gta5'
+
+-- Built by `dotnet publish src -c Release -o dist` against the game's CitizenFX.Core.dll.
+client_script 'dist/Client.net.dll'
+
+files {
+	'dist/*.dll',
+	'config/config.ini'
+}
