@@ -438,6 +438,18 @@ namespace Client {
 			// The same argument layout as /online: argsArray[1] is the department the user typed.
 			RegisterCommand("onduty", new Action<int, List<object>, string>((source, args, raw) => {
 				string[] argsArray = raw.Split(' ');
+
+				if (argsArray.Length < 2 || argsArray[1] == null || argsArray[1] == "") {
+					TriggerEvent("chat:addMessage", new {
+						color = new[] { 255, 0, 0 },
+						multiline = false,
+						args = new[] {
+							ResourceLableColor + "[ActiveOnduty]^r^7: " + ErrorColor + "No department given, try something like ^*/onduty " + cityPoliceName + "^r"
+						}
+					});
+					return;
+				}
+
 				string department = argsArray[1].ToUpper();
 
 				if (!userDepartmentNames.ContainsKey(department)) {

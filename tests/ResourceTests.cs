@@ -71,8 +71,9 @@ namespace Tests {
 				"chat: ^2You are now off duty",
 				"nui: {\"type\":\"update\",\"department\":\"SAHP\",\"count\":0}",
 				"nui: {\"type\":\"update\",\"department\":\"ALL\",\"count\":0}",
-				"chat: ^8The department ^*FBI^r ^8is not a valid agency!^r"
-			}, Run("/onduty sahp", "/onduty lspd", "/onduty sahp", "/onduty fbi"));
+				"chat: ^8The department ^*FBI^r ^8is not a valid agency!^r",
+				"chat: ^8No department given, try something like ^*/onduty LSPD^r"
+			}, Run("/onduty sahp", "/onduty lspd", "/onduty sahp", "/onduty fbi", "/onduty"));
 		}
 
 		[Fact]
