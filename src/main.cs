@@ -328,7 +328,7 @@ namespace Client {
 									args = new[] {
 										ResourceLableColor + "[ActiveOnduty]^r^7: " + SuccessfulToggleColor + "Toggled " + cityPoliceName + " officers on sucessfully!"
 									}
-								}); ;
+								});
 							}
 							else {
 								if (selectedAgency == agencyToggled.LSPD) {
