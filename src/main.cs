@@ -276,7 +276,7 @@ namespace Client {
 				else {
 					// Converts the user-facing name to the internal code that the switch and the
 					// NUI messages use.
-					department = userDepartmentNames[(argsArray[1].ToUpper())].Trim('"');
+					department = userDepartmentNames[argsArray[1].ToUpper()].Trim('"');
 
 					switch (department) {
 						case "SAHP":
@@ -464,7 +464,7 @@ namespace Client {
 				}
 
 				// Converts the typed display name to the internal code sent to the server.
-				department = userDepartmentNames[(argsArray[1].ToUpper())].Trim('"');
+				department = userDepartmentNames[argsArray[1].ToUpper()].Trim('"');
 
 				// "ALL" passes the lookup above but has no case here, so it does nothing and sends
 				// no message.
